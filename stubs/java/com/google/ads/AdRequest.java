@@ -1,0 +1,5 @@
+// Compile-only stand-in for the AdMob ad request.
+package com.google.ads;
+
+public class AdRequest {
+}
