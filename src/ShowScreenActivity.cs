@@ -197,6 +197,17 @@ namespace LANBEREX.BlueScreen.Android
         }
 
         /// <summary>
+        /// Called when [destroy].
+        /// </summary>
+        protected override void OnDestroy()
+        {
+            // A screen closed before the delay ends must not be painted by its timer later.
+            _tmr?.Dispose();
+
+            base.OnDestroy();
+        }
+
+        /// <summary>
         /// Called when [back pressed].
         /// </summary>
         public override void OnBackPressed()
