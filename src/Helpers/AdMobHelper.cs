@@ -15,16 +15,16 @@ namespace LANBEREX.BlueScreen.Android.Helpers
         {
             // The signature means one View argument and a void return; it must match the Java
             // method exactly.
-            var _loadAdMethod = JNIEnv.GetStaticMethodID(HelperClass, "loadAd", "(Landroid/view/View;)V");
+            var loadAdMethod = JNIEnv.GetStaticMethodID(HelperClass, "loadAd", "(Landroid/view/View;)V");
 
-            JNIEnv.CallStaticVoidMethod(HelperClass, _loadAdMethod, new JValue(view));
+            JNIEnv.CallStaticVoidMethod(HelperClass, loadAdMethod, new JValue(view));
         }
 
         public static void Destroy(View view)
         {
-            var _destroyMethod = JNIEnv.GetStaticMethodID(HelperClass, "destroy", "(Landroid/view/View;)V");
+            var destroyMethod = JNIEnv.GetStaticMethodID(HelperClass, "destroy", "(Landroid/view/View;)V");
 
-            JNIEnv.CallStaticVoidMethod(HelperClass, _destroyMethod, new JValue(view));
+            JNIEnv.CallStaticVoidMethod(HelperClass, destroyMethod, new JValue(view));
         }
     }
 }
