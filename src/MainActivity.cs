@@ -53,28 +53,28 @@ namespace LANBEREX.BlueScreen.Android
             startButton.Click += delegate
             {
                 //Get the selected OS
-                var whiOs = (OSesEnum)0;
+                var whichOs = (OSesEnum)0;
                 // Each test overwrites the last, so if more than one button were checked the last
                 // one tested would win.
                 if (_win95RadioButton.Checked)
                 {
-                    whiOs = OSesEnum.Windows95;
+                    whichOs = OSesEnum.Windows95;
                 }
                 if (_win20RadioButton.Checked)
                 {
-                    whiOs = OSesEnum.Windows2K;
+                    whichOs = OSesEnum.Windows2K;
                 }
                 if (_win7RadioButton.Checked)
                 {
-                    whiOs = OSesEnum.Windows7;
+                    whichOs = OSesEnum.Windows7;
                 }
                 if (_win8RadioButton.Checked)
                 {
-                    whiOs = OSesEnum.Windows8;
+                    whichOs = OSesEnum.Windows8;
                 }
                 if (_lnxRadioButton.Checked)
                 {
-                    whiOs = OSesEnum.Linux;
+                    whichOs = OSesEnum.Linux;
                 }
                 
                 //Start the blue screen
@@ -82,7 +82,7 @@ namespace LANBEREX.BlueScreen.Android
 
                 var bundle2 = new Bundle();
                 // The keys "which" and "second" must match the ones ShowScreenActivity reads.
-                bundle2.PutInt("which", (int) whiOs);
+                bundle2.PutInt("which", (int) whichOs);
                 // This is passed as an index, not seconds: GetSeconds maps 1 to 5 to 10, 20, 30,
                 // 45 and 60 seconds, and any other value to no delay.
                 bundle2.PutInt("second", (int) _secondSpinner.SelectedItemId);

@@ -82,12 +82,12 @@ namespace LANBEREX.BlueScreen.Android
         /// <summary>
         /// Shows the selected os.
         /// </summary>
-        /// <param name="whiOs">The which os.</param>
-        private void ShowSelectedOs(OSesEnum whiOs)
+        /// <param name="whichOs">The which os.</param>
+        private void ShowSelectedOs(OSesEnum whichOs)
         {
             // Any value that is not one of the four Windows members, including 0, shows the Linux
             // screen.
-            switch (whiOs)
+            switch (whichOs)
             {
                 case OSesEnum.Windows95:
                     _mainLinearLayout.SetBackgroundResource(Resource.Drawable.windows95);
