@@ -48,7 +48,7 @@ namespace LANBEREX.BlueScreen.Android
             _mainLinearLayout = FindViewById<LinearLayout>(Resource.Id.mainLayout);
 
             //Get the selected os through intent
-            var selOs = (OSesEnum)Intent.GetIntExtra("which", 1);
+            var selOs = (OSesEnum)Intent.GetIntExtra("which", (int)OSesEnum.Windows95);
 
             //Get the after seconds through intent
             var afterSeconds = GetSeconds(Intent.GetIntExtra("second", 0));
