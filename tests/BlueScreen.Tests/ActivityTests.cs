@@ -12,14 +12,14 @@ using Xunit;
 namespace BlueScreen.Tests
 {
     /// <summary>
-    /// The app's jobs, launched and tapped through the Mono.Android stand-in as the Device does.
+    /// The app's activities, launched and tapped through the Mono.Android stand-in as the Device does.
     /// </summary>
-    public class JobTests : IDisposable
+    public class ActivityTests : IDisposable
     {
         readonly StringWriter _output = new StringWriter();
         readonly Activity _main;
 
-        public JobTests()
+        public ActivityTests()
         {
             Console.SetOut(_output);
             _main = Activity.Launch(typeof(Resource).Assembly);
